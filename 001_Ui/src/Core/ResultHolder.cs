@@ -1,0 +1,9 @@
+namespace Core {
+	public class ResultHolder
+	{
+		public ResultHolder()
+		{
+		}
+
+	} // class ResultHolder
+}

@@ -1,0 +1,35 @@
+using System;
+using System.Collections;
+
+namespace Ui {
+
+	/// <summary>
+	/// Settings of a template file.
+	/// </summary>
+	public class TemplateSettings
+	{
+		public int FormatVersion = 3;
+		public System.Collections.Hashtable Properties = null;
+
+		public TemplateSettings(int intIndex, System.Collections.Hashtable objTmpl2Caller)
+		{
+			this.FormatVersion	= intIndex;
+			this.Properties		= objTmpl2Caller;
+		} // constructor
+	} // class TemplateSettings
+
+	/// <summary>
+	/// State of a template.
+	/// </summary>
+	public class TemplateState
+	{
+		public int Version;
+		public System.Collections.Hashtable Properties = null;
+
+		public TemplateState(int intVersion, System.Collections.Hashtable objProperties)
+		{
+			this.Version	= intVersion;
+			this.Properties	= objProperties;
+		} // constructor
+	} // class TemplateState
+}
