@@ -3,6 +3,9 @@ using System.Runtime.InteropServices;
 
 namespace Core {
 
+	internal enum ClipboardFormat {
+	}
+
 	/// <summary>
 	/// Native clipboard access.
 	/// </summary>
@@ -56,6 +59,11 @@ namespace Core {
 	internal sealed partial class PollingTimer : System.Windows.Forms.Timer {
 		internal PollingTimer() {
 		}
+
+		/// <summary>
+		/// Whether the timer lets the other work of the program go first.
+		/// </summary>
+		internal bool YieldToOthers;
 	} // class PollingTimer
 
 	internal sealed class TextHelper {
@@ -70,6 +78,13 @@ namespace Core {
 		internal const int CarriageReturn = 13;
 
 		public Codes() {
+		}
+
+		/// <summary>
+		/// Readies the category tree for being filled.
+		/// </summary>
+		internal static void gt(System.Windows.Forms.TreeView objTree) {
+			objTree.Nodes.Clear();
 		}
 
 		internal enum CommandCode : int {

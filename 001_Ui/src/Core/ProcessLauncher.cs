@@ -3,6 +3,8 @@ using System.Runtime.InteropServices;
 
 namespace Core {
 
+	public enum LaunchMode { Normal }
+
 	/// <summary>
 	/// Starts other programs.
 	/// </summary>

@@ -20,5 +20,13 @@ internal sealed partial class RandomGenerator {
 			 CheckForPieces();
     } // constructor
 
+    internal void startNewRetrieval() {
+        this.m_intGroupVal = 0;
+    }
+
+    private bool CheckForPieces() {
+        return this.m_objCaller != null;
+    }
+
 } // class RandomGenerator
 }

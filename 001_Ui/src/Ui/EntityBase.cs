@@ -18,5 +18,27 @@ namespace Ui {
         public abstract bool   MatchesName(string strName);
 
         internal static System.Text.StringBuilder SharedBuffer = null;
+
+        public int Index {
+            get { return this.index; }
+            set { this.index = value; }
+        }
+
+        public string Title {
+            get { return this.title; }
+            set { this.title = value; }
+        }
+
+        public string Description {
+            get { return this.description; }
+            set { this.description = value; }
+        }
+
+        /// <summary>
+        /// Orders entities by their index.
+        /// </summary>
+        public int CompareTo(object obj) {
+            return this.index.CompareTo(((EntityBase)obj).index);
+        }
     } // class EntityBase
 }

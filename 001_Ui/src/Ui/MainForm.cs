@@ -99,6 +99,8 @@ namespace Ui
 		private bool m_blnFirstActivation = true;
         private System.Drawing.Font m_fntComboBoxTs = null;
 		private System.Windows.Forms.TreeNode m_objSelNode = null;
+		private string m_strLoadError = null;
+		private QuickPaster.eStartSelection m_enStartSelection = QuickPaster.eStartSelection.Favourites;
 
 		public MainForm()
 		{
@@ -193,6 +195,180 @@ namespace Ui
 		protected override void OnPaint(System.Windows.Forms.PaintEventArgs e) {
 			onPaint();
 			paintTab(this.m_blnPaintTab);
+		}
+
+		/// <summary>
+		/// Creates the menu, the category tree, the template list and the toolbar.
+		/// </summary>
+		private void initGui() {
+			this.ClientSize = new Size(240, 268);
+
+			this.mii_Main_Import  = new MenuItem();
+			this.mii_Main_Sort    = new MenuItem();
+			this.mii_Main_Options = new MenuItem();
+			this.mii_Main_Help    = new MenuItem();
+			this.mii_Main_About   = new MenuItem();
+			this.mii_Main_Exit    = new MenuItem();
+			this.mii_Main_Misc1   = new MenuItem("-");
+			this.mii_Main_Misc2   = new MenuItem("-");
+			this.mii_Main_Misc3   = new MenuItem("-");
+			this.mii_Main_File    = new MenuItem();
+			this.mii_Main_File.MenuItems.AddRange(new MenuItem[] {
+				this.mii_Main_Import, this.mii_Main_Sort, this.mii_Main_Misc1,
+				this.mii_Main_Options, this.mii_Main_Misc2,
+				this.mii_Main_Help, this.mii_Main_About, this.mii_Main_Misc3,
+				this.mii_Main_Exit });
+			this.mnu_Main = new MainMenu();
+			this.mnu_Main.MenuItems.Add(this.mii_Main_File);
+			this.Menu = this.mnu_Main;
+
+			this.twg_MainForm_Ctgs = new TreeView();
+			this.twg_MainForm_Ctgs.Bounds = new Rectangle(0, 45, 240, 85);
+			this.twg_MainForm_Ctgs.HideSelection = false;
+			this.twg_MainForm_Ctgs.AfterSelect += new TreeViewEventHandler(onCtgTreeSel);
+			this.twg_MainForm_Ctgs.Parent = this;
+
+			this.hdr_MainForm_Name    = new ColumnHeader();
+			this.hdr_MainForm_Name.Width    = 90;
+			this.hdr_MainForm_Content = new ColumnHeader();
+			this.hdr_MainForm_Content.Width = 146;
+			try {
+				this.hdr_MainForm_Name.Text    = bz.aqq.acx("TmplName");
+				this.hdr_MainForm_Content.Text = bz.aqq.acx("TmplContent");
+			} catch (System.Exception) {
+			}
+			this.lvw_MainForm_Tmpls = new ListView();
+			this.lvw_MainForm_Tmpls.View = View.Details;
+			this.lvw_MainForm_Tmpls.FullRowSelect = true;
+			this.lvw_MainForm_Tmpls.HideSelection = false;
+			this.lvw_MainForm_Tmpls.Columns.AddRange(new ColumnHeader[] {
+				this.hdr_MainForm_Name, this.hdr_MainForm_Content });
+			this.lvw_MainForm_Tmpls.Bounds = new Rectangle(0, 132, 240, 108);
+			this.lvw_MainForm_Tmpls.Anchor = AnchorStyles.Top | AnchorStyles.Bottom
+										   | AnchorStyles.Left | AnchorStyles.Right;
+			this.lvw_MainForm_Tmpls.Parent = this;
+
+			this.img_MainForm_Toolbar = new ImageList();
+			this.tlb_MainForm = new ToolBar();
+			this.tlb_MainForm.ImageList = this.img_MainForm_Toolbar;
+			this.tlb_MainForm.Dock = DockStyle.Bottom;
+			this.tlb_MainForm.Parent = this;
+
+			this.m_blnPaintTab = true;
+		}
+
+		/// <summary>
+		/// Fills the combo box and the tree with the categories and selects the start category.
+		/// </summary>
+		private void New() {
+			this.cmb_MainForm_Ctgs.Items.Clear();
+			Core.Codes.gt(this.twg_MainForm_Ctgs);
+			if (this.objTmplStore == null) {
+				return;
+			}
+			for (int i = 0; i < this.objTmplStore.Count; i++) {
+				TemplateGroup objGroup = (TemplateGroup)this.objTmplStore[i];
+				this.cmb_MainForm_Ctgs.Items.Add(objGroup.Name);
+				TreeNode objNode = this.twg_MainForm_Ctgs.Nodes.Add(objGroup.Name);
+				if (objGroup.IconIndex != QuickPaster.Constants.c_nNotUsingIconIndx) {
+					objNode.ImageIndex         = objGroup.IconIndex;
+					objNode.SelectedImageIndex = objGroup.IconIndex;
+				}
+			}
+			object objStart = null;
+			if (this.m_enStartSelection == QuickPaster.eStartSelection.Favourites) {
+				objStart = this.objTmplStore.getByName(bz.aqq.acx("CtgFav"));
+			} else if (this.m_enStartSelection == QuickPaster.eStartSelection.Macros) {
+				objStart = this.objTmplStore.getByName(bz.aqq.acx("CtgMacros"));
+			}
+			int intStart = objStart != null ? ((TemplateGroup)objStart).Index : this.objCurrCatProps.Current;
+			if (intStart < this.cmb_MainForm_Ctgs.Items.Count) {
+				this.cmb_MainForm_Ctgs.SelectedIndex = intStart;
+			}
+		}
+
+		/// <summary>
+		/// Lists the templates of the category selected in the combo box.
+		/// </summary>
+		private void onCtgChangeSel(object sender, EventArgs e) {
+			this.m_intSelCtg = this.cmb_MainForm_Ctgs.SelectedIndex;
+			if (this.m_intSelCtg < 0) {
+				return;
+			}
+			this.objCurrCatProps.Current = this.m_intSelCtg;
+			this.m_objSelNode = this.twg_MainForm_Ctgs.Nodes[this.m_intSelCtg];
+			this.twg_MainForm_Ctgs.SelectedNode = this.m_objSelNode;
+
+			TemplateGroup objGroup = (TemplateGroup)this.objTmplStore[this.m_intSelCtg];
+			this.lvw_MainForm_Tmpls.BeginUpdate();
+			this.lvw_MainForm_Tmpls.Items.Clear();
+			for (int i = 0; i < objGroup.Count; i++) {
+				string strContent = objGroup[i].Description;
+				if (this.m_enShowTmplMode == QuickPaster.eShowTmplMode.Text) {
+					strContent = strContent.Replace(QuickPaster.Constants.cLRString,
+													QuickPaster.Constants.cLRStringReplace);
+				} else if (this.m_enShowTmplMode == QuickPaster.eShowTmplMode.ShortcutNames) {
+					strContent = String.Empty;
+				}
+				this.lvw_MainForm_Tmpls.Items.Add(new ListViewItem(new string[] { objGroup[i].Title, strContent }));
+			}
+			this.lvw_MainForm_Tmpls.EndUpdate();
+		}
+
+		private void onCtgTreeSel(object sender, TreeViewEventArgs e) {
+			this.cmb_MainForm_Ctgs.SelectedIndex = e.Node.Index;
+		}
+
+		/// <summary>
+		/// Keeps the message to show it once the window is up.
+		/// </summary>
+		private void showErrAfterLoading(string strMessage) {
+			this.m_strLoadError = strMessage;
+		}
+
+		protected override void OnActivated(EventArgs e) {
+			base.OnActivated(e);
+			if (this.m_blnFirstActivation) {
+				this.m_blnFirstActivation = false;
+				if (this.m_strLoadError != null) {
+					MessageBox.Show(this.m_strLoadError, QuickPaster.Constants.c_AppName);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Paints the tap area with its copy and add buttons.
+		/// </summary>
+		private void onPaint() {
+			if (this.m_imgBmpMain == null) {
+				this.m_imgBmpMain = new Bitmap(this.ClientSize.Width, 21);
+				using (Graphics objGraphics = Graphics.FromImage(this.m_imgBmpMain)) {
+					objGraphics.Clear(this.BackColor);
+					objGraphics.DrawImage(bz.aqq.ass(this.m_blnIsCompView ? m_siCVTapAreaCompact
+																		  : m_siCVTapAreaNormal), 0, 0);
+					objGraphics.DrawImage(bz.aqq.ass(m_strTAUnpressedCopy), this.m_blnIsCompView
+						? QuickPaster.Constants.c_rectBtnCopyCompact : QuickPaster.Constants.c_rectBtnCopyNormal);
+					objGraphics.DrawImage(bz.aqq.ass(m_strTAUnpressedNew), this.m_blnIsCompView
+						? QuickPaster.Constants.c_rectBtnAddCompact : QuickPaster.Constants.c_rectBtnAddNormal);
+				}
+			}
+			using (Graphics objGraphics = this.CreateGraphics()) {
+				objGraphics.DrawImage(this.m_imgBmpMain, 0, 0);
+			}
+		}
+
+		/// <summary>
+		/// Paints the active tab when asked.
+		/// </summary>
+		private void paintTab(bool blnPaint) {
+			if (!blnPaint || this.img_MainForm_Tabs == null) {
+				return;
+			}
+			this.m_intActTab = this.m_blnIsCompView ? c_intTabList : c_intTabTree;
+			this.m_recPaintTab = new Rectangle((this.m_intActTab - 1) * 120, 0, 120, 21);
+			using (Graphics objGraphics = this.CreateGraphics()) {
+				this.img_MainForm_Tabs.Draw(objGraphics, this.m_recPaintTab.Location, this.m_intActTab - 1);
+			}
 		}
 
 		private static string m_strCtgViewIconCategory = "Skin";

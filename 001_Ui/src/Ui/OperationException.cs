@@ -2,6 +2,9 @@ using System;
 
 namespace Ui {
 
+internal enum eBadSubstitution {
+}
+
 internal class OperationException : System.ApplicationException {
 	private eBadSubstitution m_enErrorCode = 0;
 

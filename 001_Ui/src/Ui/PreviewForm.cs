@@ -36,6 +36,36 @@ namespace Ui {
             this.DialogResult             = 0;
 		} // constructor
 
+		/// <summary>
+		/// Shows the content as it will be pasted, and the macros it holds.
+		/// </summary>
+		public PreviewForm(string strContent) : this() {
+			this.txt_Prevw.Text = strContent.Replace(QuickPaster.Constants.cLRString,
+													 QuickPaster.Constants.cLRStringReplace);
+			string strMacros = String.Empty;
+			foreach (string strName in QuickPaster.Constants.c_sMacroNamesEng.Split(',')) {
+				if (strContent.Contains(QuickPaster.Constants.c_cMacroSepar[0] + strName
+									   + QuickPaster.Constants.c_cMacroSepar[1])) {
+					strMacros += (strMacros.Length > 0 ? ", " : String.Empty) + strName;
+				}
+			}
+			try {
+				this.lbl_Prevw_Substs.Text = strMacros.Length > 0
+					? bz.aqq.acx("MacrosIn") + " " + strMacros : bz.aqq.acx("NoMacros");
+			} catch (System.Exception) {
+			}
+		} // constructor
+
+		private void InitializeComponent() {
+			this.ClientSize = new Size(240, 268);
+			this.lbl_Prevw_Title  = GraphicsHelper.place(new Label(), this, 8, 4, 224, 20);
+			this.txt_Prevw        = GraphicsHelper.place(new TextBox(), this, 8, 28, 224, 180);
+			this.txt_Prevw.Multiline  = true;
+			this.txt_Prevw.ReadOnly   = true;
+			this.txt_Prevw.ScrollBars = ScrollBars.Vertical;
+			this.lbl_Prevw_Substs = GraphicsHelper.place(new Label(), this, 8, 212, 224, 48);
+		}
+
 		protected override void Dispose(bool disposing) {
             base.Dispose(disposing);
 		}

@@ -181,6 +181,122 @@ internal partial class OptionsForm : System.Windows.Forms.Form {
     protected override void Dispose( bool disposing ) {
         base.Dispose( disposing );
     }
+
+    private void InitializeComponent() {
+        this.ClientSize = new Size(240, 268);
+        this.mii_GenOpt_Cancel = new MenuItem();
+        this.mii_GenOpt_Cancel.Click += new EventHandler(onCancel);
+        this.mnu_GenOpt = new MainMenu();
+        this.mnu_GenOpt.MenuItems.Add(this.mii_GenOpt_Cancel);
+        this.Menu = this.mnu_GenOpt;
+
+        this.tab_GenOpt_Tabs = GraphicsHelper.place(new TabControl(), this, 0, 0, 240, 268);
+        this.tbp_GenOpt_General = new TabPage();
+        this.tbp_GenOpt_Use     = new TabPage();
+        this.tbp_GenOpt_View    = new TabPage();
+        this.tab_GenOpt_Tabs.TabPages.AddRange(new TabPage[] {
+            this.tbp_GenOpt_General, this.tbp_GenOpt_Use, this.tbp_GenOpt_View });
+
+        TabPage tbp = this.tbp_GenOpt_General;
+        this.lbl_GenOpt_Title           = GraphicsHelper.place(new Label(), tbp, 4, 4, 200, 20);
+        this.pic_GenOpt_Help            = GraphicsHelper.place(new PictureBox(), tbp, 212, 4, 16, 16);
+        this.lbl_GenOpt_ShowAtStart     = GraphicsHelper.place(new Label(), tbp, 4, 28, 224, 18);
+        this.cmb_GenOpt_ShowAtStart     = GraphicsHelper.place(new ComboBox(), tbp, 4, 48, 224, 21);
+        this.cmb_GenOpt_ShowAtStart.DropDownStyle = ComboBoxStyle.DropDownList;
+        this.lbl_GenOpt_ConfirmDels     = GraphicsHelper.place(new Label(), tbp, 4, 78, 224, 18);
+        this.chb_GenOpt_DelNonEmptyCtg  = GraphicsHelper.place(new CheckBox(), tbp, 4, 98, 224, 20);
+        this.chb_GenOpt_DelNonEmptyCtgs = GraphicsHelper.place(new CheckBox(), tbp, 4, 120, 224, 20);
+        this.chb_GenOpt_DelNonEmptyCtgs.Visible = false;
+        this.btn_GenOpt_DefVals         = GraphicsHelper.place(new Button(), tbp, 4, 150, 224, 24);
+        this.btn_GenOpt_DefVals.Click  += new EventHandler(onDefaults);
+
+        tbp = this.tbp_GenOpt_Use;
+        this.lbl_GenOpt_Title3             = GraphicsHelper.place(new Label(), tbp, 4, 4, 224, 20);
+        this.chb_UseOpt_CopyPasteWithSound = GraphicsHelper.place(new CheckBox(), tbp, 4, 26, 224, 20);
+        this.lbl_UseOpt_DoubleTap          = GraphicsHelper.place(new Label(), tbp, 4, 50, 224, 18);
+        this.pnl_UseOpt_DoubleTap          = GraphicsHelper.place(new Panel(), tbp, 4, 68, 224, 66);
+        this.rbt_UseOpt_DTCopyToClpbrd     = GraphicsHelper.place(new RadioButton(), this.pnl_UseOpt_DoubleTap, 0, 0, 224, 20);
+        this.rbt_UseOpt_DTTmplProps        = GraphicsHelper.place(new RadioButton(), this.pnl_UseOpt_DoubleTap, 0, 22, 224, 20);
+        this.rbt_UseOpt_DTDoNothing2       = GraphicsHelper.place(new RadioButton(), this.pnl_UseOpt_DoubleTap, 0, 44, 224, 20);
+        this.rbt_UseOpt_DTDoNothing        = GraphicsHelper.place(new RadioButton(), this.pnl_UseOpt_DoubleTap, 0, 66, 224, 20);
+        this.rbt_UseOpt_DTDoNothing.Visible = false;
+        this.lbl_UseOpt_FavDel             = GraphicsHelper.place(new Label(), tbp, 4, 140, 224, 18);
+        this.rbt_UseOpt_FavDelWithCnfrm    = GraphicsHelper.place(new RadioButton(), tbp, 4, 158, 224, 20);
+        this.rbt_UseOpt_FavDelWithoutCnfrm = GraphicsHelper.place(new RadioButton(), tbp, 4, 180, 224, 20);
+        this.rbt_UseOpt_FavDelDoNothing    = GraphicsHelper.place(new RadioButton(), tbp, 4, 202, 224, 20);
+
+        tbp = this.tbp_GenOpt_View;
+        this.lbl_GenOpt_Title5       = GraphicsHelper.place(new Label(), tbp, 4, 4, 224, 20);
+        this.lbl_ViewOpt_ShowAtStart = GraphicsHelper.place(new Label(), tbp, 4, 26, 224, 18);
+        this.rbt_ViewOpt_Tree        = GraphicsHelper.place(new RadioButton(), tbp, 4, 44, 110, 20);
+        this.rbt_ViewOpt_Compact     = GraphicsHelper.place(new RadioButton(), tbp, 118, 44, 110, 20);
+        this.lbl_ViewOpt_FontSize    = GraphicsHelper.place(new Label(), tbp, 4, 70, 100, 18);
+        this.cmb_ViewOpt_FontSize    = GraphicsHelper.place(new ComboBox(), tbp, 108, 68, 120, 21);
+        this.cmb_ViewOpt_FontSize.DropDownStyle = ComboBoxStyle.DropDownList;
+        this.lbl_ViewOpt_TmplApp     = GraphicsHelper.place(new Label(), tbp, 4, 96, 224, 18);
+        this.pnl_ViewOpt_TmplApp     = GraphicsHelper.place(new Panel(), tbp, 4, 114, 224, 66);
+        this.rbt_ViewOpt_Formatted   = GraphicsHelper.place(new RadioButton(), this.pnl_ViewOpt_TmplApp, 0, 0, 224, 20);
+        this.rbt_ViewOpt_PlainText   = GraphicsHelper.place(new RadioButton(), this.pnl_ViewOpt_TmplApp, 0, 22, 224, 20);
+        this.rbt_ViewOpt_ShNames     = GraphicsHelper.place(new RadioButton(), this.pnl_ViewOpt_TmplApp, 0, 44, 224, 20);
+    }
+
+    /// <summary>
+    /// The radio groups, each in the order of its enum: double tap, favourite deletion,
+    /// category view, template appearance.
+    /// </summary>
+    private RadioButton[][] radioGroups() {
+        return new RadioButton[][] {
+            new RadioButton[] { this.rbt_UseOpt_DTCopyToClpbrd, this.rbt_UseOpt_DTTmplProps, this.rbt_UseOpt_DTDoNothing2 },
+            new RadioButton[] { this.rbt_UseOpt_FavDelWithCnfrm, this.rbt_UseOpt_FavDelWithoutCnfrm, this.rbt_UseOpt_FavDelDoNothing },
+            new RadioButton[] { this.rbt_ViewOpt_Tree, this.rbt_ViewOpt_Compact },
+            new RadioButton[] { this.rbt_ViewOpt_Formatted, this.rbt_ViewOpt_PlainText, this.rbt_ViewOpt_ShNames } };
+    }
+
+    /// <summary>
+    /// Sets the controls from the options, or from the defaults.
+    /// </summary>
+    private void setCheckBoxes(bool blnDefaults) {
+        DisplayOptions objOpts = blnDefaults ? new DisplayOptions() : this.m_objOptsResult;
+        RadioButton[][] objGroups = radioGroups();
+        objGroups[0][(int)objOpts.DoubleTapAction].Checked  = true;
+        objGroups[1][(int)objOpts.FavDeleteAction].Checked  = true;
+        objGroups[2][(int)objOpts.CategoryViewMode].Checked = true;
+        objGroups[3][(int)objOpts.ShowTemplateMode].Checked = true;
+        this.cmb_GenOpt_ShowAtStart.SelectedIndex     = (int)objOpts.StartSelection;
+        this.cmb_ViewOpt_FontSize.SelectedIndex       = (int)objOpts.FontSize;
+        this.chb_GenOpt_DelNonEmptyCtg.Checked        = objOpts.DeleteNonEmptyCategories;
+        this.chb_UseOpt_CopyPasteWithSound.Checked    = objOpts.CopyWithSound;
+    }
+
+    private static int checkedIndex(RadioButton[] objGroup) {
+        return Array.FindIndex(objGroup, delegate(RadioButton rbt) { return rbt.Checked; });
+    }
+
+    private void onDefaults(object sender, EventArgs e) {
+        setCheckBoxes(true);
+    }
+
+    private void onCancel(object sender, EventArgs e) {
+        this.DialogResult = DialogResult.Cancel;
+    }
+
+    /// <summary>
+    /// Closing otherwise than by Cancel writes the controls' states into the options.
+    /// </summary>
+    protected override void OnClosing(System.ComponentModel.CancelEventArgs e) {
+        if (this.DialogResult != DialogResult.Cancel) {
+            RadioButton[][] objGroups = radioGroups();
+            this.m_objOptsResult.DoubleTapAction  = (QuickPaster.eDoubleTapAction)checkedIndex(objGroups[0]);
+            this.m_objOptsResult.FavDeleteAction  = (QuickPaster.eFavDelAction)checkedIndex(objGroups[1]);
+            this.m_objOptsResult.CategoryViewMode = (QuickPaster.eCtgViewMode)checkedIndex(objGroups[2]);
+            this.m_objOptsResult.ShowTemplateMode = (QuickPaster.eShowTmplMode)checkedIndex(objGroups[3]);
+            this.m_objOptsResult.StartSelection   = (QuickPaster.eStartSelection)this.cmb_GenOpt_ShowAtStart.SelectedIndex;
+            this.m_objOptsResult.FontSize         = (QuickPaster.eFontSize)this.cmb_ViewOpt_FontSize.SelectedIndex;
+            this.m_objOptsResult.DeleteNonEmptyCategories = this.chb_GenOpt_DelNonEmptyCtg.Checked;
+            this.m_objOptsResult.CopyWithSound            = this.chb_UseOpt_CopyPasteWithSound.Checked;
+        }
+        base.OnClosing(e);
+    }
 }
 
 
@@ -199,7 +315,16 @@ internal class DisplayOptions {
     public QuickPaster.eDoubleTapAction       DoubleTapAction  ;
     public QuickPaster.eShowTmplMode          ShowTemplateMode ;
 
+    /// <summary>
+    /// The default options: those the main window starts with.
+    /// </summary>
     public DisplayOptions() {
+        this.FavDeleteAction  = QuickPaster.eFavDelAction.Nothing;
+        this.StartSelection   = QuickPaster.eStartSelection.Favourites;
+        this.FontSize         = QuickPaster.eFontSize.Normal;
+        this.CategoryViewMode = QuickPaster.eCtgViewMode.Tree;
+        this.DoubleTapAction  = QuickPaster.eDoubleTapAction.Nothing;
+        this.ShowTemplateMode = QuickPaster.eShowTmplMode.Text;
 	} // constructor
 } // class DisplayOptions
 }
