@@ -1,4 +1,7 @@
+using System;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using System.Reflection;
 using Xunit;
 
@@ -22,7 +25,25 @@ namespace Tests {
 		/// </summary>
 		internal static Ui.MainForm newMainForm() {
 			File.Delete(DefaultFile);
-			return new Ui.MainForm();
+			QPRes.bx.ach().FontSize = QuickPaster.eFontSize.Normal;
+			Ui.MainForm objForm = new Ui.MainForm();
+			objForm.Show();
+			return objForm;
+		}
+
+		/// <summary>
+		/// Does what is given with the next dialog of that type once it is up.
+		/// </summary>
+		internal static void onDialog<T>(Action<T> objAction) where T : Form {
+			EventHandler objHandler = null;
+			objHandler = delegate {
+				T objForm = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+				if (objForm != null) {
+					Application.Idle -= objHandler;
+					objAction(objForm);
+				}
+			};
+			Application.Idle += objHandler;
 		}
 	}
 }

@@ -23,7 +23,6 @@ namespace Tests {
 		[Fact]
 		public void ChoosingMacrosListsTheMacros() {
 			using (Ui.MainForm objForm = newMainForm()) {
-				objForm.Show();
 				get<TreeView>(objForm, "twg_MainForm_Ctgs").SelectedNode = get<TreeView>(objForm, "twg_MainForm_Ctgs").Nodes[1];
 				Assert.Equal(1, get<ComboBox>(objForm, "cmb_MainForm_Ctgs").SelectedIndex);
 				ListView lvw = get<ListView>(objForm, "lvw_MainForm_Tmpls");

@@ -100,7 +100,7 @@ namespace Ui
         private System.Drawing.Font m_fntComboBoxTs = null;
 		private System.Windows.Forms.TreeNode m_objSelNode = null;
 		private string m_strLoadError = null;
-		private QuickPaster.eStartSelection m_enStartSelection = QuickPaster.eStartSelection.Favourites;
+		private DisplayOptions m_objOptions = new DisplayOptions();
 
 		public MainForm()
 		{
@@ -254,7 +254,37 @@ namespace Ui
 			this.tlb_MainForm.Dock = DockStyle.Bottom;
 			this.tlb_MainForm.Parent = this;
 
+			this.mii_Main_Options.Click += new EventHandler(onOptions);
 			this.m_blnPaintTab = true;
+		}
+
+		/// <summary>
+		/// Opens the options window on the current options and takes what it hands back.
+		/// </summary>
+		private void onOptions(object sender, EventArgs e) {
+			this.m_objOptions.DoubleTapAction  = this.m_enDblTapAction;
+			this.m_objOptions.FavDeleteAction  = this.m_enFavDelAction;
+			this.m_objOptions.FontSize         = this.m_enFontSize;
+			this.m_objOptions.ShowTemplateMode = this.m_enShowTmplMode;
+			this.m_objOptions.CategoryViewMode = this.m_blnIsCompView ? QuickPaster.eCtgViewMode.Compact
+																	  : QuickPaster.eCtgViewMode.Tree;
+			using (OptionsForm objForm = new OptionsForm(this.m_objOptions)) {
+				objForm.ShowDialog();
+			}
+			this.m_enDblTapAction = this.m_objOptions.DoubleTapAction;
+			this.m_enFavDelAction = this.m_objOptions.FavDeleteAction;
+			this.m_enFontSize     = this.m_objOptions.FontSize;
+			this.m_enShowTmplMode = this.m_objOptions.ShowTemplateMode;
+			this.m_blnIsCompView  = this.m_objOptions.CategoryViewMode == QuickPaster.eCtgViewMode.Compact;
+
+			bx.ach().FontSize = this.m_enFontSize;
+			this.Font = bx.ach().ach(QuickPaster.eProgramFonts.Regular);
+			this.twg_MainForm_Ctgs.Visible = !this.m_blnIsCompView;
+			int intTop = this.m_blnIsCompView ? this.twg_MainForm_Ctgs.Top : this.twg_MainForm_Ctgs.Bottom + 2;
+			this.lvw_MainForm_Tmpls.Bounds = new Rectangle(0, intTop, this.ClientSize.Width, this.tlb_MainForm.Top - intTop);
+			this.m_imgBmpMain = null;
+			this.Invalidate();
+			onCtgChangeSel(this, EventArgs.Empty);
 		}
 
 		/// <summary>
@@ -276,9 +306,9 @@ namespace Ui
 				}
 			}
 			object objStart = null;
-			if (this.m_enStartSelection == QuickPaster.eStartSelection.Favourites) {
+			if (this.m_objOptions.StartSelection == QuickPaster.eStartSelection.Favourites) {
 				objStart = this.objTmplStore.getByName(bz.aqq.acx("CtgFav"));
-			} else if (this.m_enStartSelection == QuickPaster.eStartSelection.Macros) {
+			} else if (this.m_objOptions.StartSelection == QuickPaster.eStartSelection.Macros) {
 				objStart = this.objTmplStore.getByName(bz.aqq.acx("CtgMacros"));
 			}
 			int intStart = objStart != null ? ((TemplateGroup)objStart).Index : this.objCurrCatProps.Current;
