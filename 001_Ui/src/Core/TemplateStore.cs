@@ -49,6 +49,30 @@ namespace Core {
 			}
 		} // constructor
 
+		/// <summary>
+		/// Writes the categories and their templates to the templates file.
+		/// </summary>
+		internal void Write() {
+			using (TemplateWriter objWriter = new TemplateWriter(File.Create(this.m_strPath))) {
+				objWriter.Write(Codes.MagicNumber);
+				objWriter.Write(FormatVersion);
+				objWriter.Write(this.Count);
+				for (int i = 0; i < this.Count; i++) {
+					TemplateGroup objGroup = (TemplateGroup)this[i];
+					objWriter.Write(objGroup.Name);
+					objWriter.Write(objGroup.Description);
+					objWriter.Write(objGroup.Level);
+					objWriter.Write(objGroup.IconIndex);
+					objWriter.Write(objGroup.Count);
+					for (int j = 0; j < objGroup.Count; j++) {
+						objWriter.Write(objGroup[j].Title);
+						objWriter.Write(objGroup[j].Description);
+						objWriter.Write(objGroup[j].IsLocked());
+					}
+				}
+			}
+		}
+
 		private void addGroup(TemplateGroup objGroup, int intIcon) {
 			objGroup.Index     = this.Count;
 			objGroup.IconIndex = intIcon;

@@ -27,6 +27,7 @@ namespace Ui
 		private System.Windows.Forms.MenuItem mii_Main_Options;
 		private System.Windows.Forms.MenuItem mii_Main_Exit;
 		private System.Windows.Forms.MenuItem mii_Main_Help;
+		private System.Windows.Forms.MenuItem mii_Main_Register;
 		private System.Windows.Forms.ListView lvw_MainForm_Tmpls;
 		private System.Windows.Forms.TreeView twg_MainForm_Ctgs;
 		private System.Windows.Forms.ColumnHeader hdr_MainForm_Name;
@@ -123,6 +124,7 @@ namespace Ui
 	            this.mii_Main_Options.Text         = objGlblRes.acx("Opts...");
 				this.mii_Main_Help.Text            = objGlblRes.acx("Help...");
 	            this.mii_Main_About.Text           = objGlblRes.acx("About...");
+	            this.mii_Main_Register.Text        = objGlblRes.acx("Register...");
 	            this.mii_Main_Exit.Text            = objGlblRes.acx("Exit");
 
 			} catch (System.Exception ex) {
@@ -209,6 +211,7 @@ namespace Ui
 			this.mii_Main_Help    = new MenuItem();
 			this.mii_Main_About   = new MenuItem();
 			this.mii_Main_Exit    = new MenuItem();
+			this.mii_Main_Register = new MenuItem();
 			this.mii_Main_Misc1   = new MenuItem("-");
 			this.mii_Main_Misc2   = new MenuItem("-");
 			this.mii_Main_Misc3   = new MenuItem("-");
@@ -216,7 +219,7 @@ namespace Ui
 			this.mii_Main_File.MenuItems.AddRange(new MenuItem[] {
 				this.mii_Main_Import, this.mii_Main_Sort, this.mii_Main_Misc1,
 				this.mii_Main_Options, this.mii_Main_Misc2,
-				this.mii_Main_Help, this.mii_Main_About, this.mii_Main_Misc3,
+				this.mii_Main_Help, this.mii_Main_About, this.mii_Main_Register, this.mii_Main_Misc3,
 				this.mii_Main_Exit });
 			this.mnu_Main = new MainMenu();
 			this.mnu_Main.MenuItems.Add(this.mii_Main_File);
@@ -254,8 +257,51 @@ namespace Ui
 			this.tlb_MainForm.Dock = DockStyle.Bottom;
 			this.tlb_MainForm.Parent = this;
 
-			this.mii_Main_Options.Click += new EventHandler(onOptions);
+			this.mii_Main_Options.Click  += new EventHandler(onOptions);
+			this.mii_Main_About.Click    += new EventHandler(onAbout);
+			this.mii_Main_Register.Click += new EventHandler(onRegister);
+			this.mii_Main_Sort.Click     += new EventHandler(onSort);
+			this.mii_Main_Exit.Click     += new EventHandler(onExit);
 			this.m_blnPaintTab = true;
+		}
+
+		private void onAbout(object sender, EventArgs e) {
+			using (SplashForm objForm = new SplashForm(this.objTmplStore)) {
+				objForm.ShowDialog();
+			}
+		}
+
+		private void onRegister(object sender, EventArgs e) {
+			using (Core.RegistrationForm objForm = new Core.RegistrationForm(this.mii_Main_Register.Text)) {
+				objForm.ShowDialog();
+			}
+		}
+
+		/// <summary>
+		/// Puts the selected category's templates in name order.
+		/// </summary>
+		private void onSort(object sender, EventArgs e) {
+			if (this.m_intSelCtg < 0) {
+				return;
+			}
+			((TemplateGroup)this.objTmplStore[this.m_intSelCtg]).Sort();
+			this.m_blnIsModified = true;
+			onCtgChangeSel(this, EventArgs.Empty);
+		}
+
+		private void onExit(object sender, EventArgs e) {
+			this.Close();
+		}
+
+		/// <summary>
+		/// Writes what changed before the program closes.
+		/// </summary>
+		protected override void OnClosing(CancelEventArgs e) {
+			if (this.m_blnIsModified) {
+				this.objTmplStore.Write();
+				this.m_blnIsModified = false;
+			}
+			base.OnClosing(e);
 		}
 
 		/// <summary>

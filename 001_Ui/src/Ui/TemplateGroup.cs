@@ -88,5 +88,24 @@ public partial class TemplateGroup : System.IComparable, System.Collections.IEnu
 		objTemplate.Index = this.m_intCount;
 		this.m_objTemplates[this.m_intCount++] = objTemplate;
 	}
+
+	/// <summary>
+	/// Puts the templates in name order.
+	/// </summary>
+	public void Sort() {
+		EntityBase[] objItems = new EntityBase[this.m_intCount];
+		string[] strNames     = new string[this.m_intCount];
+		for (int i = 0; i < this.m_intCount; i++) {
+			objItems[i] = this[i];
+			strNames[i] = objItems[i].Title;
+		}
+		Array.Sort(strNames, objItems, StringComparer.CurrentCultureIgnoreCase);
+		for (int i = 0; i < this.m_intCount; i++) {
+			objItems[i].Index = i;
+			this.m_objTemplates[i] = objItems[i];
+		}
+		this.m_blnSorted   = true;
+		this.m_blnModified = true;
+	}
 } // class TemplateGroup
 }
