@@ -16,6 +16,15 @@ namespace Tests {
 			return (T)objTarget.GetType().GetField(strField, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(objTarget);
 		}
 
+		internal static void call(object objTarget, string strMethod, params object[] objArgs) {
+			objTarget.GetType().GetMethod(strMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(objTarget, objArgs);
+		}
+
+		internal static void clickToolbar(object objForm, string strToolbar, string strButton) {
+			call(get<ToolBar>(objForm, strToolbar), "OnButtonClick",
+				new ToolBarButtonClickEventArgs(get<ToolBarButton>(objForm, strButton)));
+		}
+
 		internal static string DefaultFile {
 			get { return Path.Combine(Path.GetDirectoryName(typeof(Ui.MainForm).Assembly.Location), "Templates.dat"); }
 		}

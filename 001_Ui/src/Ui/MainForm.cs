@@ -251,8 +251,19 @@ namespace Ui
 										   | AnchorStyles.Left | AnchorStyles.Right;
 			this.lvw_MainForm_Tmpls.Parent = this;
 
+			this.lvw_MainForm_Tmpls.DoubleClick += new EventHandler(onTmplDblTap);
+
 			this.img_MainForm_Toolbar = new ImageList();
+			this.tbb_MainForm_Button1 = new ToolBarButton();
+			this.tbb_MainForm_Button2 = new ToolBarButton();
+			try {
+				this.tbb_MainForm_Button1.Text = this.tbb_MainForm_Button1.ToolTipText = bz.aqq.acx("NewTmpl");
+				this.tbb_MainForm_Button2.Text = this.tbb_MainForm_Button2.ToolTipText = bz.aqq.acx("TmplProps");
+			} catch (System.Exception) {
+			}
 			this.tlb_MainForm = new ToolBar();
+			this.tlb_MainForm.Buttons.AddRange(new ToolBarButton[] { this.tbb_MainForm_Button1, this.tbb_MainForm_Button2 });
+			this.tlb_MainForm.ButtonClick += new ToolBarButtonClickEventHandler(onToolbarClick);
 			this.tlb_MainForm.ImageList = this.img_MainForm_Toolbar;
 			this.tlb_MainForm.Dock = DockStyle.Bottom;
 			this.tlb_MainForm.Parent = this;
@@ -263,6 +274,51 @@ namespace Ui
 			this.mii_Main_Sort.Click     += new EventHandler(onSort);
 			this.mii_Main_Exit.Click     += new EventHandler(onExit);
 			this.m_blnPaintTab = true;
+		}
+
+		private void onToolbarClick(object sender, ToolBarButtonClickEventArgs e) {
+			if (e.Button == this.tbb_MainForm_Button1) {
+				editTemplate(-1);
+			} else if (e.Button == this.tbb_MainForm_Button2 && this.lvw_MainForm_Tmpls.SelectedIndices.Count > 0) {
+				editTemplate(this.lvw_MainForm_Tmpls.SelectedIndices[0]);
+			}
+		}
+
+		/// <summary>
+		/// Opens the properties of the template at the given index of the selected category, or
+		/// of a new one where it is -1.
+		/// </summary>
+		private void editTemplate(int intIndex) {
+			if (this.m_intSelCtg < 0) {
+				return;
+			}
+			TemplateGroup objGroup = (TemplateGroup)this.objTmplStore[this.m_intSelCtg];
+			objGroup.Modified = false;
+			using (TemplateEditForm objForm = new TemplateEditForm(
+					new TemplateSettings(Core.TemplateStore.FormatVersion, null), objGroup, intIndex)) {
+				objForm.ShowDialog();
+			}
+			if (objGroup.Modified) {
+				this.m_blnIsModified = true;
+				onCtgChangeSel(this, EventArgs.Empty);
+			}
+		}
+
+		/// <summary>
+		/// Does what the double-tap option says with the template double-clicked.
+		/// </summary>
+		private void onTmplDblTap(object sender, EventArgs e) {
+			if (this.lvw_MainForm_Tmpls.SelectedIndices.Count == 0) {
+				return;
+			}
+			this.m_intSelTmpl = this.lvw_MainForm_Tmpls.SelectedIndices[0];
+			if (this.m_enDblTapAction == QuickPaster.eDoubleTapAction.CopyToClipboard) {
+				EntityBase objTmpl = ((TemplateGroup)this.objTmplStore[this.m_intSelCtg])[this.m_intSelTmpl];
+				Clipboard.SetDataObject(objTmpl.Description.Replace(QuickPaster.Constants.cLRString,
+										QuickPaster.Constants.cLRStringReplace), true);
+			} else if (this.m_enDblTapAction == QuickPaster.eDoubleTapAction.ShowProperties) {
+				editTemplate(this.m_intSelTmpl);
+			}
 		}
 
 		private void onAbout(object sender, EventArgs e) {
