@@ -25,6 +25,7 @@ namespace Tests {
 				clickToolbar(objForm, "tlb_MainForm", "tbb_MainForm_Button2");
 				Assert.Equal("Bye", lvw.Items[0].SubItems[1].Text);
 
+				lvw.Items[0].Selected = true;
 				onDialog<Ui.TemplateEditForm>(f => {
 					get<TextBox>(f, "txt_EditTmpl_Content").Text = "Lost";
 					get<MenuItem>(f, "mii_EditTmpl_Cancel").PerformClick();

@@ -65,6 +65,8 @@ public class TemplateEditForm : System.Windows.Forms.Form {
 			this.lbl_EditTmpl_Content.Text = bz.aqq.acx("TmplContent");
 			this.lbl_EditTmpl_Info2.Text   = this.txt_EditTmpl_Name.ReadOnly ? bz.aqq.acx("TmplLocked") : String.Empty;
 			this.mii_EditTmpl_Cancel.Text  = bz.aqq.acx("Cancel");
+			this.tbb_EditTmpl_Button1.Text = this.tbb_EditTmpl_Button1.ToolTipText = bz.aqq.acx("InsTmpl");
+			this.tbb_EditTmpl_Button2.Text = this.tbb_EditTmpl_Button2.ToolTipText = bz.aqq.acx("Prevw");
 		} catch (System.Exception) {
 		}
 		this.DialogResult = 0;
@@ -110,8 +112,29 @@ public class TemplateEditForm : System.Windows.Forms.Form {
 		this.tbb_EditTmpl_Button2 = new ToolBarButton();
 		this.tlb_EditTmpl = new ToolBar();
 		this.tlb_EditTmpl.Buttons.AddRange(new ToolBarButton[] { this.tbb_EditTmpl_Button1, this.tbb_EditTmpl_Button2 });
+		this.tlb_EditTmpl.ButtonClick += new ToolBarButtonClickEventHandler(onToolbarClick);
 		this.tlb_EditTmpl.Dock = DockStyle.Bottom;
 		this.tlb_EditTmpl.Parent = this;
+	}
+
+	/// <summary>
+	/// Inserts the chosen template at the caret, or previews the content.
+	/// </summary>
+	private void onToolbarClick(object sender, ToolBarButtonClickEventArgs e) {
+		if (e.Button == this.tbb_EditTmpl_Button1) {
+			SelectionState objSelection = new SelectionState();
+			using (TemplateSelectDialog objForm = new TemplateSelectDialog(objSelection)) {
+				objForm.ShowDialog();
+			}
+			if (objSelection.SelectedIndex >= 0) {
+				this.txt_EditTmpl_Content.SelectedText =
+					((TemplateGroup)CacheBase.getInstance()[objSelection.SelectedGroup])[objSelection.SelectedIndex].Description;
+			}
+		} else {
+			using (PreviewForm objForm = new PreviewForm(this.txt_EditTmpl_Content.Text)) {
+				objForm.ShowDialog();
+			}
+		}
 	}
 
 	private void onCancel(object sender, EventArgs e) {
