@@ -256,13 +256,16 @@ namespace Ui
 			this.img_MainForm_Toolbar = new ImageList();
 			this.tbb_MainForm_Button1 = new ToolBarButton();
 			this.tbb_MainForm_Button2 = new ToolBarButton();
+			this.tbb_MainForm_Button3 = new ToolBarButton();
 			try {
 				this.tbb_MainForm_Button1.Text = this.tbb_MainForm_Button1.ToolTipText = bz.aqq.acx("NewTmpl");
 				this.tbb_MainForm_Button2.Text = this.tbb_MainForm_Button2.ToolTipText = bz.aqq.acx("TmplProps");
+				this.tbb_MainForm_Button3.Text = this.tbb_MainForm_Button3.ToolTipText = bz.aqq.acx("FindTmpl");
 			} catch (System.Exception) {
 			}
 			this.tlb_MainForm = new ToolBar();
-			this.tlb_MainForm.Buttons.AddRange(new ToolBarButton[] { this.tbb_MainForm_Button1, this.tbb_MainForm_Button2 });
+			this.tlb_MainForm.Buttons.AddRange(new ToolBarButton[] {
+				this.tbb_MainForm_Button1, this.tbb_MainForm_Button2, this.tbb_MainForm_Button3 });
 			this.tlb_MainForm.ButtonClick += new ToolBarButtonClickEventHandler(onToolbarClick);
 			this.tlb_MainForm.ImageList = this.img_MainForm_Toolbar;
 			this.tlb_MainForm.Dock = DockStyle.Bottom;
@@ -281,6 +284,24 @@ namespace Ui
 				editTemplate(-1);
 			} else if (e.Button == this.tbb_MainForm_Button2 && this.lvw_MainForm_Tmpls.SelectedIndices.Count > 0) {
 				editTemplate(this.lvw_MainForm_Tmpls.SelectedIndices[0]);
+			} else if (e.Button == this.tbb_MainForm_Button3) {
+				findTemplate();
+			}
+		}
+
+		/// <summary>
+		/// Opens the template list window and selects the template chosen there.
+		/// </summary>
+		private void findTemplate() {
+			TemplateState objState = new TemplateState(Core.TemplateStore.FormatVersion, new System.Collections.Hashtable());
+			using (TemplateListForm objForm = new TemplateListForm(objState)) {
+				objForm.ShowDialog();
+			}
+			if (objState.Properties.Contains("Category")) {
+				this.cmb_MainForm_Ctgs.SelectedIndex = (int)objState.Properties["Category"];
+				this.m_intSelTmpl = (int)objState.Properties["Template"];
+				this.lvw_MainForm_Tmpls.Items[this.m_intSelTmpl].Selected = true;
+				this.lvw_MainForm_Tmpls.EnsureVisible(this.m_intSelTmpl);
 			}
 		}
 
