@@ -259,8 +259,8 @@ namespace Ui
 			this.tbb_MainForm_Button3 = new ToolBarButton();
 			try {
 				this.tbb_MainForm_Button1.Text = this.tbb_MainForm_Button1.ToolTipText = bz.aqq.acx("NewTmpl");
-				this.tbb_MainForm_Button2.Text = this.tbb_MainForm_Button2.ToolTipText = bz.aqq.acx("TmplProps");
-				this.tbb_MainForm_Button3.Text = this.tbb_MainForm_Button3.ToolTipText = bz.aqq.acx("FindTmpl");
+				this.tbb_MainForm_Button2.Text = this.tbb_MainForm_Button2.ToolTipText = bz.aqq.acx("Props");
+				this.tbb_MainForm_Button3.Text = this.tbb_MainForm_Button3.ToolTipText = bz.aqq.acx("Find");
 			} catch (System.Exception) {
 			}
 			this.tlb_MainForm = new ToolBar();

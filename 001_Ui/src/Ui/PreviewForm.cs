@@ -58,6 +58,7 @@ namespace Ui {
 
 		private void InitializeComponent() {
 			this.ClientSize = new Size(240, 268);
+			this.Text       = QuickPaster.Constants.c_AppName;
 			this.lbl_Prevw_Title  = GraphicsHelper.place(new Label(), this, 8, 4, 224, 20);
 			this.txt_Prevw        = GraphicsHelper.place(new TextBox(), this, 8, 28, 224, 180);
 			this.txt_Prevw.Multiline  = true;
