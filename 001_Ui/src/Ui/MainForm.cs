@@ -417,6 +417,7 @@ namespace Ui
 			this.cmb_MainForm_Ctgs.Items.Clear();
 			Core.Codes.gt(this.twg_MainForm_Ctgs);
 			if (this.objTmplStore == null) {
+				this.m_intSelCtg = -1;
 				return;
 			}
 			for (int i = 0; i < this.objTmplStore.Count; i++) {
