@@ -44,7 +44,7 @@ namespace QuickPaster
         /// The import header name sits between this marker and c_sImportNameDelimEnd, wrapped in a
         /// CDATA section.
         /// </summary>
-        public static string c_sImportNameDelimBeg = "<ImportHeadProgMan><![CDATA";
+        public static string c_sImportNameDelimBeg = "<ImportHeadProgMan><![CDATA[";
         public static string c_sImportNameDelimEnd = "]]></ImportHeadProgMan>";
         public static string c_sImportTemplEnd = "</ImportBody>";
         /// <summary>
