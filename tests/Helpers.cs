@@ -34,7 +34,7 @@ namespace Tests {
 		/// </summary>
 		internal static Ui.MainForm newMainForm() {
 			File.Delete(DefaultFile);
-			QPRes.bx.ach().FontSize = QuickPaster.eFontSize.Normal;
+			QPRes.GlobalFonts.getInstance().FontSize = QuickPaster.eFontSize.Normal;
 			Ui.MainForm objForm = new Ui.MainForm();
 			objForm.Show();
 			return objForm;

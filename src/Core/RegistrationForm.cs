@@ -21,11 +21,11 @@ namespace Core {
 			this.Text = strTitle;
 			try {
 				this.lbl_Reg_Title.Text  = strTitle;
-				this.lbl_Reg_Code.Text   = Ui.bz.aqq.acx("RegCode:");
-				this.m_strPrompt         = Ui.bz.aqq.acx("RegPrompt");
+				this.lbl_Reg_Code.Text   = Ui.GlobalResources.Instance.getString("RegCode:");
+				this.m_strPrompt         = Ui.GlobalResources.Instance.getString("RegPrompt");
 				this.txt_Reg_Code.Text   = this.m_strPrompt;
-				this.lbl_Reg_Help.Text   = Ui.bz.aqq.acx("RegHelp");
-				this.btn_Reg_Cancel.Text = Ui.bz.aqq.acx("Cancel");
+				this.lbl_Reg_Help.Text   = Ui.GlobalResources.Instance.getString("RegHelp");
+				this.btn_Reg_Cancel.Text = Ui.GlobalResources.Instance.getString("Cancel");
 			} catch (System.Exception) {
 			}
 			this.txt_Reg_Code.SelectAll();

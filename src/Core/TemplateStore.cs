@@ -22,8 +22,8 @@ namespace Core {
 		internal TemplateStore(string strPath) {
 			this.m_strPath = strPath;
 			if (!File.Exists(strPath)) {
-				addGroup(new TemplateGroup(bz.aqq.acx("CtgFav"), String.Empty, 0), 0);
-				TemplateGroup objMacros = new TemplateGroup(bz.aqq.acx("CtgMacros"), String.Empty, 0);
+				addGroup(new TemplateGroup(GlobalResources.Instance.getString("CtgFav"), String.Empty, 0), 0);
+				TemplateGroup objMacros = new TemplateGroup(GlobalResources.Instance.getString("CtgMacros"), String.Empty, 0);
 				foreach (string strName in Constants.c_sMacroNamesEng.Split(',')) {
 					string strMacro = Constants.c_cMacroSepar[0] + strName + Constants.c_cMacroSepar[1];
 					objMacros.Add(new Template(0, strMacro, strMacro, true));
@@ -34,7 +34,7 @@ namespace Core {
 			using (TemplateReader objReader = new TemplateReader(File.OpenRead(strPath))) {
 				if (objReader.BaseStream.Length < 8 || objReader.ReadInt32() != Codes.MagicNumber
 						|| objReader.ReadInt32() != FormatVersion) {
-					throw new AppFailureException(bz.aqq.acx("NoTmplFile") + " " + strPath);
+					throw new AppFailureException(GlobalResources.Instance.getString("NoTmplFile") + " " + strPath);
 				}
 				for (int intCtgs = objReader.ReadInt32(); intCtgs > 0; intCtgs--) {
 					TemplateGroup objGroup = new TemplateGroup(objReader.ReadString(),

@@ -108,24 +108,24 @@ namespace Ui
 			initGui();
 
             // appearance
-            bz objGlblRes          = bz.aqq;
-            bx objGlblFonts        = bx.ach();
+            GlobalResources objGlblRes = GlobalResources.Instance;
+            GlobalFonts objGlblFonts   = GlobalFonts.getInstance();
 
-            this.Font              = objGlblFonts.ach(
+            this.Font              = objGlblFonts.getFont(
 											   QuickPaster.eProgramFonts.Regular
 										   );
 			this.Text              = QuickPaster.Constants.c_AppName;
 
 			try {
 				// main menu
-	            this.mii_Main_File.Text            = objGlblRes.acx("File");
-				this.mii_Main_Import.Text          = objGlblRes.acx("Import...");
-				this.mii_Main_Sort.Text            = objGlblRes.acx("Sort...");
-	            this.mii_Main_Options.Text         = objGlblRes.acx("Opts...");
-				this.mii_Main_Help.Text            = objGlblRes.acx("Help...");
-	            this.mii_Main_About.Text           = objGlblRes.acx("About...");
-	            this.mii_Main_Register.Text        = objGlblRes.acx("Register...");
-	            this.mii_Main_Exit.Text            = objGlblRes.acx("Exit");
+	            this.mii_Main_File.Text            = objGlblRes.getString("File");
+				this.mii_Main_Import.Text          = objGlblRes.getString("Import...");
+				this.mii_Main_Sort.Text            = objGlblRes.getString("Sort...");
+	            this.mii_Main_Options.Text         = objGlblRes.getString("Opts...");
+				this.mii_Main_Help.Text            = objGlblRes.getString("Help...");
+	            this.mii_Main_About.Text           = objGlblRes.getString("About...");
+	            this.mii_Main_Register.Text        = objGlblRes.getString("Register...");
+	            this.mii_Main_Exit.Text            = objGlblRes.getString("Exit");
 
 			} catch (System.Exception ex) {
 				showErrAfterLoading(ex.Message);
@@ -141,14 +141,14 @@ namespace Ui
 			
             // image list
             try {
-                this.img_MainForm_Tabs = objGlblFonts.acl();
+                this.img_MainForm_Tabs = objGlblFonts.getTabImages();
             } catch (Exception ex) {
                 showErrAfterLoading(ex.Message);
             } // try
 
 			// image list for category view
 			try {
-                this.img_MainForm_CtgTree = objGlblFonts.asq();
+                this.img_MainForm_CtgTree = objGlblFonts.getCategoryIcons();
                 this.twg_MainForm_Ctgs.ImageList = this.img_MainForm_CtgTree;
 			} catch (Exception) {
                 MessageBox.Show(
@@ -236,8 +236,8 @@ namespace Ui
 			this.hdr_MainForm_Content = new ColumnHeader();
 			this.hdr_MainForm_Content.Width = 146;
 			try {
-				this.hdr_MainForm_Name.Text    = bz.aqq.acx("TmplName");
-				this.hdr_MainForm_Content.Text = bz.aqq.acx("TmplContent");
+				this.hdr_MainForm_Name.Text    = GlobalResources.Instance.getString("TmplName");
+				this.hdr_MainForm_Content.Text = GlobalResources.Instance.getString("TmplContent");
 			} catch (System.Exception) {
 			}
 			this.lvw_MainForm_Tmpls = new ListView();
@@ -258,9 +258,9 @@ namespace Ui
 			this.tbb_MainForm_Button2 = new ToolBarButton();
 			this.tbb_MainForm_Button3 = new ToolBarButton();
 			try {
-				this.tbb_MainForm_Button1.Text = this.tbb_MainForm_Button1.ToolTipText = bz.aqq.acx("NewTmpl");
-				this.tbb_MainForm_Button2.Text = this.tbb_MainForm_Button2.ToolTipText = bz.aqq.acx("Props");
-				this.tbb_MainForm_Button3.Text = this.tbb_MainForm_Button3.ToolTipText = bz.aqq.acx("Find");
+				this.tbb_MainForm_Button1.Text = this.tbb_MainForm_Button1.ToolTipText = GlobalResources.Instance.getString("NewTmpl");
+				this.tbb_MainForm_Button2.Text = this.tbb_MainForm_Button2.ToolTipText = GlobalResources.Instance.getString("Props");
+				this.tbb_MainForm_Button3.Text = this.tbb_MainForm_Button3.ToolTipText = GlobalResources.Instance.getString("Find");
 			} catch (System.Exception) {
 			}
 			this.tlb_MainForm = new ToolBar();
@@ -400,8 +400,8 @@ namespace Ui
 			this.m_enShowTmplMode = this.m_objOptions.ShowTemplateMode;
 			this.m_blnIsCompView  = this.m_objOptions.CategoryViewMode == QuickPaster.eCtgViewMode.Compact;
 
-			bx.ach().FontSize = this.m_enFontSize;
-			this.Font = bx.ach().ach(QuickPaster.eProgramFonts.Regular);
+			GlobalFonts.getInstance().FontSize = this.m_enFontSize;
+			this.Font = GlobalFonts.getInstance().getFont(QuickPaster.eProgramFonts.Regular);
 			this.twg_MainForm_Ctgs.Visible = !this.m_blnIsCompView;
 			int intTop = this.m_blnIsCompView ? this.twg_MainForm_Ctgs.Top : this.twg_MainForm_Ctgs.Bottom + 2;
 			this.lvw_MainForm_Tmpls.Bounds = new Rectangle(0, intTop, this.ClientSize.Width, this.tlb_MainForm.Top - intTop);
@@ -431,9 +431,9 @@ namespace Ui
 			}
 			object objStart = null;
 			if (this.m_objOptions.StartSelection == QuickPaster.eStartSelection.Favourites) {
-				objStart = this.objTmplStore.getByName(bz.aqq.acx("CtgFav"));
+				objStart = this.objTmplStore.getByName(GlobalResources.Instance.getString("CtgFav"));
 			} else if (this.m_objOptions.StartSelection == QuickPaster.eStartSelection.Macros) {
-				objStart = this.objTmplStore.getByName(bz.aqq.acx("CtgMacros"));
+				objStart = this.objTmplStore.getByName(GlobalResources.Instance.getString("CtgMacros"));
 			}
 			int intStart = objStart != null ? ((TemplateGroup)objStart).Index : this.objCurrCatProps.Current;
 			if (intStart < this.cmb_MainForm_Ctgs.Items.Count) {
@@ -498,11 +498,11 @@ namespace Ui
 				this.m_imgBmpMain = new Bitmap(this.ClientSize.Width, 21);
 				using (Graphics objGraphics = Graphics.FromImage(this.m_imgBmpMain)) {
 					objGraphics.Clear(this.BackColor);
-					objGraphics.DrawImage(bz.aqq.ass(this.m_blnIsCompView ? m_siCVTapAreaCompact
+					objGraphics.DrawImage(GlobalResources.Instance.getImage(this.m_blnIsCompView ? m_siCVTapAreaCompact
 																		  : m_siCVTapAreaNormal), 0, 0);
-					objGraphics.DrawImage(bz.aqq.ass(m_strTAUnpressedCopy), this.m_blnIsCompView
+					objGraphics.DrawImage(GlobalResources.Instance.getImage(m_strTAUnpressedCopy), this.m_blnIsCompView
 						? QuickPaster.Constants.c_rectBtnCopyCompact : QuickPaster.Constants.c_rectBtnCopyNormal);
-					objGraphics.DrawImage(bz.aqq.ass(m_strTAUnpressedNew), this.m_blnIsCompView
+					objGraphics.DrawImage(GlobalResources.Instance.getImage(m_strTAUnpressedNew), this.m_blnIsCompView
 						? QuickPaster.Constants.c_rectBtnAddCompact : QuickPaster.Constants.c_rectBtnAddNormal);
 				}
 			}

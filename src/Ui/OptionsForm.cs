@@ -55,121 +55,121 @@ internal partial class OptionsForm : System.Windows.Forms.Form {
     	System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
         InitializeComponent();
-        this.pic_GenOpt_Help.Image = bz.aqq.ass("HelpBtn");
+        this.pic_GenOpt_Help.Image = GlobalResources.Instance.getImage("HelpBtn");
 
-        bx objGlblRes = bx.ach();
+        GlobalFonts objGlblRes = GlobalFonts.getInstance();
         this.Text = QuickPaster.Constants.c_AppName;
 
 		try {
-	        this.tbp_GenOpt_General.Text                       = bz.aqq.acx("General");
-	        this.tbp_GenOpt_View.Text                          = bz.aqq.acx("View");
-	        this.tbp_GenOpt_Use.Text                           = bz.aqq.acx("Use");
-	        this.lbl_GenOpt_Title.Text                         = bz.aqq.acx("Opt:Gen");
-	        this.lbl_GenOpt_Title3.Text                        = bz.aqq.acx("Opt:Use");
-	        this.lbl_GenOpt_Title5.Text                        = bz.aqq.acx("Opt:View");
+	        this.tbp_GenOpt_General.Text                       = GlobalResources.Instance.getString("General");
+	        this.tbp_GenOpt_View.Text                          = GlobalResources.Instance.getString("View");
+	        this.tbp_GenOpt_Use.Text                           = GlobalResources.Instance.getString("Use");
+	        this.lbl_GenOpt_Title.Text                         = GlobalResources.Instance.getString("Opt:Gen");
+	        this.lbl_GenOpt_Title3.Text                        = GlobalResources.Instance.getString("Opt:Use");
+	        this.lbl_GenOpt_Title5.Text                        = GlobalResources.Instance.getString("Opt:View");
 
 			this.btn_GenOpt_DefVals.Text                       =
-							    bz.aqq.acx("SetDefOpts");
+							    GlobalResources.Instance.getString("SetDefOpts");
 
 	        this.chb_GenOpt_DelNonEmptyCtgs.Text               =
-							    bz.aqq.acx("");
+							    GlobalResources.Instance.getString("");
 	        this.chb_GenOpt_DelNonEmptyCtg.Text                =
-							    bz.aqq.acx("delNonEmptyCtg");
+							    GlobalResources.Instance.getString("delNonEmptyCtg");
 	        this.lbl_GenOpt_ConfirmDels.Text                   =
-							    bz.aqq.acx("GetCnfrmBef");
+							    GlobalResources.Instance.getString("GetCnfrmBef");
 	        this.lbl_GenOpt_ShowAtStart.Text                   =
-							    bz.aqq.acx("SelAtStart");
+							    GlobalResources.Instance.getString("SelAtStart");
 	        this.cmb_GenOpt_ShowAtStart.Items.Add(
-								  bz.aqq.acx("CtgFav"));
+								  GlobalResources.Instance.getString("CtgFav"));
 	        this.cmb_GenOpt_ShowAtStart.Items.Add(
-								  bz.aqq.acx("CtgMacros"));
+								  GlobalResources.Instance.getString("CtgMacros"));
 	        this.cmb_GenOpt_ShowAtStart.Items.Add(
-								  bz.aqq.acx("LastOpenedCtg"));
+								  GlobalResources.Instance.getString("LastOpenedCtg"));
 
 	        this.chb_UseOpt_CopyPasteWithSound.Text            =
-							    bz.aqq.acx("CopyWithSnd");
+							    GlobalResources.Instance.getString("CopyWithSnd");
 	        this.lbl_UseOpt_DoubleTap.Text                     =
-							    bz.aqq.acx("WhenDblTapTmpl");
+							    GlobalResources.Instance.getString("WhenDblTapTmpl");
 	        this.rbt_UseOpt_DTCopyToClpbrd.Text                =
-							    bz.aqq.acx("CopyToClpbrd");
+							    GlobalResources.Instance.getString("CopyToClpbrd");
 			this.rbt_UseOpt_DTTmplProps.Text                   =
-							    bz.aqq.acx("ViewTmplProps");
+							    GlobalResources.Instance.getString("ViewTmplProps");
 	        this.rbt_UseOpt_DTDoNothing.Text                   =
-							    bz.aqq.acx("");
+							    GlobalResources.Instance.getString("");
 	        this.rbt_UseOpt_DTDoNothing2.Text                  =
-							    bz.aqq.acx("DoNothng");
+							    GlobalResources.Instance.getString("DoNothng");
 	        this.lbl_UseOpt_FavDel.Text                        =
-							    bz.aqq.acx("WhenDelFav");
+							    GlobalResources.Instance.getString("WhenDelFav");
 	        this.rbt_UseOpt_FavDelWithCnfrm.Text               =
-							    bz.aqq.acx("DelWithCnfrm");
+							    GlobalResources.Instance.getString("DelWithCnfrm");
 	        this.rbt_UseOpt_FavDelWithoutCnfrm.Text            =
-							    bz.aqq.acx("Del");
+							    GlobalResources.Instance.getString("Del");
 	        this.rbt_UseOpt_FavDelDoNothing.Text               =
-							    bz.aqq.acx("DoNothng");
+							    GlobalResources.Instance.getString("DoNothng");
 
 	        this.lbl_ViewOpt_ShowAtStart.Text                  =
-							    bz.aqq.acx("ShowAtStart");
+							    GlobalResources.Instance.getString("ShowAtStart");
 	        this.rbt_ViewOpt_Tree.Text                         =
-							    bz.aqq.acx("TreeVw");
+							    GlobalResources.Instance.getString("TreeVw");
 	        this.rbt_ViewOpt_Compact.Text                      =
-							    bz.aqq.acx("CompView");
+							    GlobalResources.Instance.getString("CompView");
 	        this.lbl_ViewOpt_FontSize.Text                     =
-							    bz.aqq.acx("FntSize");
+							    GlobalResources.Instance.getString("FntSize");
 
 	        this.cmb_ViewOpt_FontSize.Items.Add(
-								  bz.aqq.acx("Small"));		// eFontSize.Small
+								  GlobalResources.Instance.getString("Small"));		// eFontSize.Small
 	        this.cmb_ViewOpt_FontSize.Items.Add(
-								  bz.aqq.acx("Normal"));	// eFontSize.Normal
+								  GlobalResources.Instance.getString("Normal"));	// eFontSize.Normal
 	        this.cmb_ViewOpt_FontSize.Items.Add(
-								  bz.aqq.acx("Large"));		// eFontSize.Large
+								  GlobalResources.Instance.getString("Large"));		// eFontSize.Large
 
 	        this.lbl_ViewOpt_TmplApp.Text                      =
-							    bz.aqq.acx("TmplAppear");
+							    GlobalResources.Instance.getString("TmplAppear");
 	        this.rbt_ViewOpt_Formatted.Text                    =
-							    bz.aqq.acx("FinFormat");
+							    GlobalResources.Instance.getString("FinFormat");
 	        this.rbt_ViewOpt_PlainText.Text                    =
-							    bz.aqq.acx("TmplAsTyped");
+							    GlobalResources.Instance.getString("TmplAsTyped");
 	        this.rbt_ViewOpt_ShNames.Text                      =
-							    bz.aqq.acx("ShNames");
+							    GlobalResources.Instance.getString("ShNames");
 
 	        this.mii_GenOpt_Cancel.Text                        =
-							    bz.aqq.acx("Cancel");
+							    GlobalResources.Instance.getString("Cancel");
 
 		} catch (System.Exception) {
 		}
 
-        this.Font                                          = objGlblRes.ach(QuickPaster.eProgramFonts.Regular);
-        this.tab_GenOpt_Tabs.Font                          = objGlblRes.ach(QuickPaster.eProgramFonts.Regular);
-		this.lbl_GenOpt_Title.Font                         = objGlblRes.ach(QuickPaster.eProgramFonts.DialogTitle);
-        this.lbl_GenOpt_ShowAtStart.Font                   = objGlblRes.ach(QuickPaster.eProgramFonts.Bold);
-        this.cmb_GenOpt_ShowAtStart.Font                   = objGlblRes.ach(QuickPaster.eProgramFonts.Regular);
-        this.chb_GenOpt_DelNonEmptyCtgs.Font               = objGlblRes.ach(QuickPaster.eProgramFonts.Regular);
-        this.chb_GenOpt_DelNonEmptyCtg.Font                = objGlblRes.ach(QuickPaster.eProgramFonts.Regular);
-        this.lbl_GenOpt_ConfirmDels.Font                   = objGlblRes.ach(QuickPaster.eProgramFonts.Bold);
-        this.btn_GenOpt_DefVals.Font                       = objGlblRes.ach(QuickPaster.eProgramFonts.Regular);
+        this.Font                                          = objGlblRes.getFont(QuickPaster.eProgramFonts.Regular);
+        this.tab_GenOpt_Tabs.Font                          = objGlblRes.getFont(QuickPaster.eProgramFonts.Regular);
+		this.lbl_GenOpt_Title.Font                         = objGlblRes.getFont(QuickPaster.eProgramFonts.DialogTitle);
+        this.lbl_GenOpt_ShowAtStart.Font                   = objGlblRes.getFont(QuickPaster.eProgramFonts.Bold);
+        this.cmb_GenOpt_ShowAtStart.Font                   = objGlblRes.getFont(QuickPaster.eProgramFonts.Regular);
+        this.chb_GenOpt_DelNonEmptyCtgs.Font               = objGlblRes.getFont(QuickPaster.eProgramFonts.Regular);
+        this.chb_GenOpt_DelNonEmptyCtg.Font                = objGlblRes.getFont(QuickPaster.eProgramFonts.Regular);
+        this.lbl_GenOpt_ConfirmDels.Font                   = objGlblRes.getFont(QuickPaster.eProgramFonts.Bold);
+        this.btn_GenOpt_DefVals.Font                       = objGlblRes.getFont(QuickPaster.eProgramFonts.Regular);
 
-        this.lbl_GenOpt_Title3.Font                        = objGlblRes.ach(QuickPaster.eProgramFonts.DialogTitle);
-        this.chb_UseOpt_CopyPasteWithSound.Font            = objGlblRes.ach(QuickPaster.eProgramFonts.Regular);
-        this.lbl_UseOpt_DoubleTap.Font                     = objGlblRes.ach(QuickPaster.eProgramFonts.Bold);
-        this.rbt_UseOpt_DTCopyToClpbrd.Font                = objGlblRes.ach(QuickPaster.eProgramFonts.Regular);
-        this.rbt_UseOpt_DTTmplProps.Font                   = objGlblRes.ach(QuickPaster.eProgramFonts.Regular);
-        this.rbt_UseOpt_DTDoNothing.Font                   = objGlblRes.ach(QuickPaster.eProgramFonts.Regular);
-        this.rbt_UseOpt_DTDoNothing2.Font                  = objGlblRes.ach(QuickPaster.eProgramFonts.Regular);
-        this.lbl_UseOpt_FavDel.Font                        = objGlblRes.ach(QuickPaster.eProgramFonts.Bold);
-        this.rbt_UseOpt_FavDelWithoutCnfrm.Font            = objGlblRes.ach(QuickPaster.eProgramFonts.Regular);
-        this.rbt_UseOpt_FavDelWithCnfrm.Font               = objGlblRes.ach(QuickPaster.eProgramFonts.Regular);
-        this.rbt_UseOpt_FavDelDoNothing.Font               = objGlblRes.ach(QuickPaster.eProgramFonts.Regular);
+        this.lbl_GenOpt_Title3.Font                        = objGlblRes.getFont(QuickPaster.eProgramFonts.DialogTitle);
+        this.chb_UseOpt_CopyPasteWithSound.Font            = objGlblRes.getFont(QuickPaster.eProgramFonts.Regular);
+        this.lbl_UseOpt_DoubleTap.Font                     = objGlblRes.getFont(QuickPaster.eProgramFonts.Bold);
+        this.rbt_UseOpt_DTCopyToClpbrd.Font                = objGlblRes.getFont(QuickPaster.eProgramFonts.Regular);
+        this.rbt_UseOpt_DTTmplProps.Font                   = objGlblRes.getFont(QuickPaster.eProgramFonts.Regular);
+        this.rbt_UseOpt_DTDoNothing.Font                   = objGlblRes.getFont(QuickPaster.eProgramFonts.Regular);
+        this.rbt_UseOpt_DTDoNothing2.Font                  = objGlblRes.getFont(QuickPaster.eProgramFonts.Regular);
+        this.lbl_UseOpt_FavDel.Font                        = objGlblRes.getFont(QuickPaster.eProgramFonts.Bold);
+        this.rbt_UseOpt_FavDelWithoutCnfrm.Font            = objGlblRes.getFont(QuickPaster.eProgramFonts.Regular);
+        this.rbt_UseOpt_FavDelWithCnfrm.Font               = objGlblRes.getFont(QuickPaster.eProgramFonts.Regular);
+        this.rbt_UseOpt_FavDelDoNothing.Font               = objGlblRes.getFont(QuickPaster.eProgramFonts.Regular);
 
-        this.lbl_GenOpt_Title5.Font                        = objGlblRes.ach(QuickPaster.eProgramFonts.DialogTitle);
-        this.lbl_ViewOpt_ShowAtStart.Font                  = objGlblRes.ach(QuickPaster.eProgramFonts.Bold);
-        this.rbt_ViewOpt_Tree.Font                         = objGlblRes.ach(QuickPaster.eProgramFonts.Regular);
-        this.rbt_ViewOpt_Compact.Font                      = objGlblRes.ach(QuickPaster.eProgramFonts.Regular);
-        this.cmb_ViewOpt_FontSize.Font                     = objGlblRes.ach(QuickPaster.eProgramFonts.Regular);
-        this.lbl_ViewOpt_FontSize.Font                     = objGlblRes.ach(QuickPaster.eProgramFonts.Bold);
-        this.lbl_ViewOpt_TmplApp.Font                      = objGlblRes.ach(QuickPaster.eProgramFonts.Bold);
-        this.rbt_ViewOpt_Formatted.Font                    = objGlblRes.ach(QuickPaster.eProgramFonts.Regular);
-        this.rbt_ViewOpt_PlainText.Font                    = objGlblRes.ach(QuickPaster.eProgramFonts.Regular);
-        this.rbt_ViewOpt_ShNames.Font                      = objGlblRes.ach(QuickPaster.eProgramFonts.Regular);
+        this.lbl_GenOpt_Title5.Font                        = objGlblRes.getFont(QuickPaster.eProgramFonts.DialogTitle);
+        this.lbl_ViewOpt_ShowAtStart.Font                  = objGlblRes.getFont(QuickPaster.eProgramFonts.Bold);
+        this.rbt_ViewOpt_Tree.Font                         = objGlblRes.getFont(QuickPaster.eProgramFonts.Regular);
+        this.rbt_ViewOpt_Compact.Font                      = objGlblRes.getFont(QuickPaster.eProgramFonts.Regular);
+        this.cmb_ViewOpt_FontSize.Font                     = objGlblRes.getFont(QuickPaster.eProgramFonts.Regular);
+        this.lbl_ViewOpt_FontSize.Font                     = objGlblRes.getFont(QuickPaster.eProgramFonts.Bold);
+        this.lbl_ViewOpt_TmplApp.Font                      = objGlblRes.getFont(QuickPaster.eProgramFonts.Bold);
+        this.rbt_ViewOpt_Formatted.Font                    = objGlblRes.getFont(QuickPaster.eProgramFonts.Regular);
+        this.rbt_ViewOpt_PlainText.Font                    = objGlblRes.getFont(QuickPaster.eProgramFonts.Regular);
+        this.rbt_ViewOpt_ShNames.Font                      = objGlblRes.getFont(QuickPaster.eProgramFonts.Regular);
 
 		// dialog result
         this.m_objOptsResult = objCaller;

@@ -19,10 +19,10 @@ namespace Ui {
 		{
             InitializeComponent();
 
-            bx objGlblRes = bx.ach();
-            this.Font = objGlblRes.ach(QuickPaster.eProgramFonts.Regular);
+            GlobalFonts objGlblRes = GlobalFonts.getInstance();
+            this.Font = objGlblRes.getFont(QuickPaster.eProgramFonts.Regular);
             this.lbl_Prevw_Title.Font
-                = objGlblRes.ach(QuickPaster.eProgramFonts.DialogTitle);
+                = objGlblRes.getFont(QuickPaster.eProgramFonts.DialogTitle);
             this.lbl_Prevw_Substs.Font
                 = this.Font;
             this.txt_Prevw.Font
@@ -30,7 +30,7 @@ namespace Ui {
 
             try {
 	            this.lbl_Prevw_Title.Text =
-							    bz.aqq.acx("Prevw");
+							    GlobalResources.Instance.getString("Prevw");
 	        } catch (System.Exception) {
 	        }
             this.DialogResult             = 0;
@@ -51,7 +51,7 @@ namespace Ui {
 			}
 			try {
 				this.lbl_Prevw_Substs.Text = strMacros.Length > 0
-					? bz.aqq.acx("MacrosIn") + " " + strMacros : bz.aqq.acx("NoMacros");
+					? GlobalResources.Instance.getString("MacrosIn") + " " + strMacros : GlobalResources.Instance.getString("NoMacros");
 			} catch (System.Exception) {
 			}
 		} // constructor

@@ -28,17 +28,17 @@ internal class SplashForm : System.Windows.Forms.Form {
     private int m_intXNumCaps3       = 0;
 
     private Core.TemplateStore m_objTmplStore = null;
-    private bx m_objGlblFonts = null;
+    private GlobalFonts m_objGlblFonts = null;
 
     internal SplashForm(Core.TemplateStore objTmplStore) {
         this.m_objTmplStore = objTmplStore;
-        this.m_objGlblFonts = bx.ach();
+        this.m_objGlblFonts = GlobalFonts.getInstance();
         this.ClientSize = new System.Drawing.Size(240, 268);
         this.Text = QuickPaster.Constants.c_AppName;
-        this.Font = this.m_objGlblFonts.ach(QuickPaster.eProgramFonts.Regular);
+        this.Font = this.m_objGlblFonts.getFont(QuickPaster.eProgramFonts.Regular);
 
         this.pic_About_Logo = GraphicsHelper.place(new System.Windows.Forms.PictureBox(), this, 96, 8, 48, 48);
-        this.pic_About_Logo.Image = bz.aqq.ass("Logo");
+        this.pic_About_Logo.Image = GlobalResources.Instance.getImage("Logo");
         System.Windows.Forms.Label[] objLabels = {
             this.lbl_About0 = new System.Windows.Forms.Label(), this.lbl_About1 = new System.Windows.Forms.Label(),
             this.lbl_About2 = new System.Windows.Forms.Label(), this.lbl_About3 = new System.Windows.Forms.Label(),
@@ -49,7 +49,7 @@ internal class SplashForm : System.Windows.Forms.Form {
             GraphicsHelper.place(objLabels[i], this, 8, 64 + i * 22, 120, 20);
             GraphicsHelper.place(objLabels[i + 5], this, 132, 64 + i * 22, 100, 20);
         }
-        this.lbl_About0.Font = this.m_objGlblFonts.ach(QuickPaster.eProgramFonts.DialogTitle);
+        this.lbl_About0.Font = this.m_objGlblFonts.getFont(QuickPaster.eProgramFonts.DialogTitle);
         this.btn_About_OK = GraphicsHelper.place(new System.Windows.Forms.Button(), this, 80, 180, 80, 24);
         this.btn_About_OK.Click += new System.EventHandler(onOk);
 
@@ -62,9 +62,9 @@ internal class SplashForm : System.Windows.Forms.Form {
         this.lbl_Caps2.Text  = this.m_objTmplStore.Count.ToString();
         this.lbl_Caps3.Text  = intTmpls.ToString();
         try {
-            this.lbl_About2.Text   = bz.aqq.acx("Ctgs:");
-            this.lbl_About3.Text   = bz.aqq.acx("Tmpls:");
-            this.btn_About_OK.Text = bz.aqq.acx("OK");
+            this.lbl_About2.Text   = GlobalResources.Instance.getString("Ctgs:");
+            this.lbl_About3.Text   = GlobalResources.Instance.getString("Tmpls:");
+            this.btn_About_OK.Text = GlobalResources.Instance.getString("OK");
         } catch (System.Exception) {
         }
         this.DialogResult = 0;

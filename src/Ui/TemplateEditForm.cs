@@ -42,11 +42,11 @@ public class TemplateEditForm : System.Windows.Forms.Form {
 		this.m_intGroupIndex = objGroup.Index;
 		this.m_intItemIndex  = intItemIndex;
 		InitializeComponent();
-		this.pic_EditTmpl_Help.Image = bz.aqq.ass("HelpBtn");
+		this.pic_EditTmpl_Help.Image = GlobalResources.Instance.getImage("HelpBtn");
 
-		bx objGlblRes = bx.ach();
-		this.Font = objGlblRes.ach(QuickPaster.eProgramFonts.Regular);
-		this.lbl_EditTmpl_Title.Font = objGlblRes.ach(QuickPaster.eProgramFonts.DialogTitle);
+		GlobalFonts objGlblRes = GlobalFonts.getInstance();
+		this.Font = objGlblRes.getFont(QuickPaster.eProgramFonts.Regular);
+		this.lbl_EditTmpl_Title.Font = objGlblRes.getFont(QuickPaster.eProgramFonts.DialogTitle);
 		this.Text = QuickPaster.Constants.c_AppName;
 
 		if (intItemIndex < 0) {
@@ -59,14 +59,14 @@ public class TemplateEditForm : System.Windows.Forms.Form {
 			this.txt_EditTmpl_Content.ReadOnly = !objTmpl.CanEdit();
 		}
 		try {
-			this.lbl_EditTmpl_Title.Text   = bz.aqq.acx("TmplProps");
-			this.lbl_EditTmpl_Info1.Text   = bz.aqq.acx("Ctg:") + " " + objGroup.Name;
-			this.lbl_EditTmpl_Name.Text    = bz.aqq.acx("TmplName");
-			this.lbl_EditTmpl_Content.Text = bz.aqq.acx("TmplContent");
-			this.lbl_EditTmpl_Info2.Text   = this.txt_EditTmpl_Name.ReadOnly ? bz.aqq.acx("TmplLocked") : String.Empty;
-			this.mii_EditTmpl_Cancel.Text  = bz.aqq.acx("Cancel");
-			this.tbb_EditTmpl_Button1.Text = this.tbb_EditTmpl_Button1.ToolTipText = bz.aqq.acx("InsTmpl");
-			this.tbb_EditTmpl_Button2.Text = this.tbb_EditTmpl_Button2.ToolTipText = bz.aqq.acx("Prevw");
+			this.lbl_EditTmpl_Title.Text   = GlobalResources.Instance.getString("TmplProps");
+			this.lbl_EditTmpl_Info1.Text   = GlobalResources.Instance.getString("Ctg:") + " " + objGroup.Name;
+			this.lbl_EditTmpl_Name.Text    = GlobalResources.Instance.getString("TmplName");
+			this.lbl_EditTmpl_Content.Text = GlobalResources.Instance.getString("TmplContent");
+			this.lbl_EditTmpl_Info2.Text   = this.txt_EditTmpl_Name.ReadOnly ? GlobalResources.Instance.getString("TmplLocked") : String.Empty;
+			this.mii_EditTmpl_Cancel.Text  = GlobalResources.Instance.getString("Cancel");
+			this.tbb_EditTmpl_Button1.Text = this.tbb_EditTmpl_Button1.ToolTipText = GlobalResources.Instance.getString("InsTmpl");
+			this.tbb_EditTmpl_Button2.Text = this.tbb_EditTmpl_Button2.ToolTipText = GlobalResources.Instance.getString("Prevw");
 		} catch (System.Exception) {
 		}
 		this.DialogResult = 0;

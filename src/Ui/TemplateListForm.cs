@@ -35,10 +35,10 @@ public class TemplateListForm : System.Windows.Forms.Form {
 	public TemplateListForm(TemplateState objState) {
 		this.m_objState = objState;
 		InitializeComponent();
-		this.pic_TmplList_Help.Image = bz.aqq.ass("HelpBtn");
-		bx objGlblRes = bx.ach();
-		this.Font = objGlblRes.ach(QuickPaster.eProgramFonts.Regular);
-		this.lbl_TmplList_Title.Font = objGlblRes.ach(QuickPaster.eProgramFonts.DialogTitle);
+		this.pic_TmplList_Help.Image = GlobalResources.Instance.getImage("HelpBtn");
+		GlobalFonts objGlblRes = GlobalFonts.getInstance();
+		this.Font = objGlblRes.getFont(QuickPaster.eProgramFonts.Regular);
+		this.lbl_TmplList_Title.Font = objGlblRes.getFont(QuickPaster.eProgramFonts.DialogTitle);
 		this.Text = QuickPaster.Constants.c_AppName;
 		this.inp_TmplList = new Microsoft.WindowsCE.Forms.InputPanel();
 
@@ -51,11 +51,11 @@ public class TemplateListForm : System.Windows.Forms.Form {
 			}
 		}
 		try {
-			this.lbl_TmplList_Title.Text  = bz.aqq.acx("FindTmpl");
-			this.lbl_TmplList_Filter.Text = bz.aqq.acx("Filter:");
-			this.btn_TmplList_Ok.Text     = bz.aqq.acx("OK");
-			this.tbb_TmplList_Button1.Text = this.tbb_TmplList_Button1.ToolTipText = bz.aqq.acx("Prev");
-			this.tbb_TmplList_Button2.Text = this.tbb_TmplList_Button2.ToolTipText = bz.aqq.acx("Next");
+			this.lbl_TmplList_Title.Text  = GlobalResources.Instance.getString("FindTmpl");
+			this.lbl_TmplList_Filter.Text = GlobalResources.Instance.getString("Filter:");
+			this.btn_TmplList_Ok.Text     = GlobalResources.Instance.getString("OK");
+			this.tbb_TmplList_Button1.Text = this.tbb_TmplList_Button1.ToolTipText = GlobalResources.Instance.getString("Prev");
+			this.tbb_TmplList_Button2.Text = this.tbb_TmplList_Button2.ToolTipText = GlobalResources.Instance.getString("Next");
 		} catch (System.Exception) {
 		}
 		onFilterChanged(this, EventArgs.Empty);

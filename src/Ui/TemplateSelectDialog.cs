@@ -27,12 +27,12 @@ public partial class TemplateSelectDialog : System.Windows.Forms.Form {
 	    System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 	
         InitializeComponent();
-        this.pic_InsTmplDlg_Help.Image = bz.aqq.ass("HelpBtn");
+        this.pic_InsTmplDlg_Help.Image = GlobalResources.Instance.getImage("HelpBtn");
 
-        bx objGlblRes = bx.ach();
-        System.Drawing.Font mf = objGlblRes.ach(QuickPaster.eProgramFonts.Regular);
+        GlobalFonts objGlblRes = GlobalFonts.getInstance();
+        System.Drawing.Font mf = objGlblRes.getFont(QuickPaster.eProgramFonts.Regular);
         this.Font = mf;
-        this.lbl_InsTmplDlg_Title.Font = objGlblRes.ach(QuickPaster.eProgramFonts.DialogTitle);
+        this.lbl_InsTmplDlg_Title.Font = objGlblRes.getFont(QuickPaster.eProgramFonts.DialogTitle);
         this.cmb_InsTmplDlg_Ctgs.Font = mf;
         this.lvw_InsTmplDlg_Values.Font = mf;
         this.lbl_InsTmplDlg_Prompt.Font = mf;
@@ -43,19 +43,19 @@ public partial class TemplateSelectDialog : System.Windows.Forms.Form {
         this.Text = QuickPaster.Constants.c_AppName;
         try {
 			this.lbl_InsTmplDlg_Title.Text     =
-							    bz.aqq.acx("FillVals");
+							    GlobalResources.Instance.getString("FillVals");
             this.lbl_InsTmplDlg_Prompt.Text    =
-							    bz.aqq.acx("InsTmplPrompt");
+							    GlobalResources.Instance.getString("InsTmplPrompt");
             this.lbl_InsTmplDlg_Ctg.Text       =
-							    bz.aqq.acx("Ctg:");
+							    GlobalResources.Instance.getString("Ctg:");
             this.lbl_InsTmplDlg_Help.Text      =
-							    bz.aqq.acx("PasteAddInfo");
+							    GlobalResources.Instance.getString("PasteAddInfo");
 		    this.hdr_InsTmplDlg_Shortcuts.Text =
-							    bz.aqq.acx("ShName");
+							    GlobalResources.Instance.getString("ShName");
 		    this.hdr_InsTmplDlg_Values.Text    =
-							    bz.aqq.acx("InpVal");
+							    GlobalResources.Instance.getString("InpVal");
 		    this.mii_InsTmplDlg_Cancel.Text    =
-							    bz.aqq.acx("Cancel");
+							    GlobalResources.Instance.getString("Cancel");
         } catch (System.Exception) {
         }
 

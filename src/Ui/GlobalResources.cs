@@ -6,19 +6,19 @@ namespace Ui {
 	/// <summary>
 	/// Texts and images of the program, read from its embedded resources.
 	/// </summary>
-	internal class bz {
-		internal static readonly bz aqq = new bz();
+	internal class GlobalResources {
+		internal static readonly GlobalResources Instance = new GlobalResources();
 
 		private ResourceManager m_objStrings = null;
 
-		private bz() {
+		private GlobalResources() {
 			this.m_objStrings = new ResourceManager("Strings", RenviFen.ResourceAccess.ResourceAssembly);
 		} // constructor
 
 		/// <summary>
 		/// Text of the given key from the string table.
 		/// </summary>
-		internal string acx(string strKey) {
+		internal string getString(string strKey) {
 			if (strKey.Length == 0) {
 				return String.Empty;
 			}
@@ -28,8 +28,8 @@ namespace Ui {
 		/// <summary>
 		/// Embedded image of the given name.
 		/// </summary>
-		internal Image ass(string strName) {
+		internal Image getImage(string strName) {
 			return new Bitmap(RenviFen.ResourceAccess.ResourceAssembly.GetManifestResourceStream(strName));
 		}
-	} // class bz
+	} // class GlobalResources
 }

@@ -7,18 +7,18 @@ namespace QPRes {
 	/// <summary>
 	/// Fonts and image lists of the program.
 	/// </summary>
-	internal class bx {
-		private static bx m_objInstance = null;
+	internal class GlobalFonts {
+		private static GlobalFonts m_objInstance = null;
 
 		private eFontSize m_enFontSize = eFontSize.Normal;
 		private Hashtable m_objFonts   = new Hashtable();
 
-		private bx() {
+		private GlobalFonts() {
 		} // constructor
 
-		internal static bx ach() {
+		internal static GlobalFonts getInstance() {
 			if (m_objInstance == null) {
-				m_objInstance = new bx();
+				m_objInstance = new GlobalFonts();
 			}
 			return m_objInstance;
 		}
@@ -31,7 +31,7 @@ namespace QPRes {
 			set { this.m_enFontSize = value; }
 		}
 
-		internal Font ach(eProgramFonts enFont) {
+		internal Font getFont(eProgramFonts enFont) {
 			string strKey = this.m_enFontSize + "." + enFont;
 			if (!this.m_objFonts.ContainsKey(strKey)) {
 				float[] sizes = { 8f, 9f, 11f };
@@ -44,14 +44,14 @@ namespace QPRes {
 		/// <summary>
 		/// Images of the main window's tabs.
 		/// </summary>
-		internal ImageList acl() {
+		internal ImageList getTabImages() {
 			return makeList(new string[] { "Tab1", "Tab2" }, new Size(120, 21));
 		}
 
 		/// <summary>
 		/// Category icons, in the order of Constants.cCtgIconsFiles.
 		/// </summary>
-		internal ImageList asq() {
+		internal ImageList getCategoryIcons() {
 			return makeList(Constants.cCtgIconsFiles, new Size(16, 16));
 		}
 
@@ -59,9 +59,9 @@ namespace QPRes {
 			ImageList objList = new ImageList();
 			objList.ImageSize = objSize;
 			foreach (string strName in strNames) {
-				objList.Images.Add(Ui.bz.aqq.ass(strName));
+				objList.Images.Add(Ui.GlobalResources.Instance.getImage(strName));
 			}
 			return objList;
 		}
-	} // class bx
+	} // class GlobalFonts
 }
