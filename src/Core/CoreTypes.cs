@@ -83,7 +83,7 @@ namespace Core {
 		/// <summary>
 		/// Readies the category tree for being filled.
 		/// </summary>
-		internal static void gt(System.Windows.Forms.TreeView objTree) {
+		internal static void clearTree(System.Windows.Forms.TreeView objTree) {
 			objTree.Nodes.Clear();
 		}
 

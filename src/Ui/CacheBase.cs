@@ -10,7 +10,7 @@ namespace Ui {
             this.m_objItemsByKey  = new Hashtable();
             this.m_objItemList    = new ArrayList();
             this.m_objItemsByName = new Hashtable();
-            tm();
+            setInstance();
         } // constructor
 
         private static CacheBase m_objInstance = null;
@@ -18,7 +18,7 @@ namespace Ui {
         /// <summary>
         /// Makes this the one instance.
         /// </summary>
-        private void tm() {
+        private void setInstance() {
             CacheBase.m_objInstance = this;
         }
 

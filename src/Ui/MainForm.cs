@@ -157,7 +157,7 @@ namespace Ui
 						 );			
 			} // try
 
-            Core.Codes.gt(this.twg_MainForm_Ctgs);
+            Core.Codes.clearTree(this.twg_MainForm_Ctgs);
 		    
             // input panel
             this.inp_MainForm = new InputPanel();
@@ -415,7 +415,7 @@ namespace Ui
 		/// </summary>
 		private void New() {
 			this.cmb_MainForm_Ctgs.Items.Clear();
-			Core.Codes.gt(this.twg_MainForm_Ctgs);
+			Core.Codes.clearTree(this.twg_MainForm_Ctgs);
 			if (this.objTmplStore == null) {
 				this.m_intSelCtg = -1;
 				return;

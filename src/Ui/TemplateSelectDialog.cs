@@ -22,23 +22,23 @@ public partial class TemplateSelectDialog : System.Windows.Forms.Form {
     private System.Windows.Forms.MainMenu mnu_InsTmplDlg;
     private System.Windows.Forms.MenuItem mii_InsTmplDlg_Cancel;
   
-    public TemplateSelectDialog(SelectionState p) {
-        System.Windows.Forms.Cursor sooc = System.Windows.Forms.Cursor.Current;
+    public TemplateSelectDialog(SelectionState objCaller) {
+        System.Windows.Forms.Cursor objPreviousCursor = System.Windows.Forms.Cursor.Current;
 	    System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 	
         InitializeComponent();
         this.pic_InsTmplDlg_Help.Image = GlobalResources.Instance.getImage("HelpBtn");
 
         GlobalFonts objGlblRes = GlobalFonts.getInstance();
-        System.Drawing.Font mf = objGlblRes.getFont(QuickPaster.eProgramFonts.Regular);
-        this.Font = mf;
+        System.Drawing.Font fntRegular = objGlblRes.getFont(QuickPaster.eProgramFonts.Regular);
+        this.Font = fntRegular;
         this.lbl_InsTmplDlg_Title.Font = objGlblRes.getFont(QuickPaster.eProgramFonts.DialogTitle);
-        this.cmb_InsTmplDlg_Ctgs.Font = mf;
-        this.lvw_InsTmplDlg_Values.Font = mf;
-        this.lbl_InsTmplDlg_Prompt.Font = mf;
-        this.txt_InsTmplDlg_Values.Font = mf;
-        this.lbl_InsTmplDlg_Ctg.Font = mf;
-        this.lbl_InsTmplDlg_Help.Font = mf;
+        this.cmb_InsTmplDlg_Ctgs.Font = fntRegular;
+        this.lvw_InsTmplDlg_Values.Font = fntRegular;
+        this.lbl_InsTmplDlg_Prompt.Font = fntRegular;
+        this.txt_InsTmplDlg_Values.Font = fntRegular;
+        this.lbl_InsTmplDlg_Ctg.Font = fntRegular;
+        this.lbl_InsTmplDlg_Help.Font = fntRegular;
 
         this.Text = QuickPaster.Constants.c_AppName;
         try {
@@ -59,11 +59,11 @@ public partial class TemplateSelectDialog : System.Windows.Forms.Form {
         } catch (System.Exception) {
         }
 
-        this.m_objCaller = p;
+        this.m_objCaller = objCaller;
         fillCtgCombobox();
 
         this.DialogResult = 0;
-	    System.Windows.Forms.Cursor.Current = sooc;
+	    System.Windows.Forms.Cursor.Current = objPreviousCursor;
     }
 
     protected override void Dispose(bool disposing) {

@@ -11,10 +11,10 @@ namespace Ui {
 		public int FormatVersion = 3;
 		public System.Collections.Hashtable Properties = null;
 
-		public TemplateSettings(int intIndex, System.Collections.Hashtable objTmpl2Caller)
+		public TemplateSettings(int intFormatVersion, System.Collections.Hashtable objProperties)
 		{
-			this.FormatVersion	= intIndex;
-			this.Properties		= objTmpl2Caller;
+			this.FormatVersion	= intFormatVersion;
+			this.Properties		= objProperties;
 		} // constructor
 	} // class TemplateSettings
 
