@@ -62,7 +62,7 @@ namespace Core {
 
 		private sealed class ShellExecuteInfo {
 			public uint   structSize    = 60u;
-			public uint   mask          = 64u;
+			public uint   mask          = c_intMaskNoCloseProcess;
 			public IntPtr ownerWindow   = IntPtr.Zero;
 			public IntPtr verb          = IntPtr.Zero;
 			public IntPtr file          = IntPtr.Zero;

@@ -14,8 +14,7 @@ internal sealed partial class RandomGenerator {
     internal RandomGenerator (ITemplateHost objCaller) {
         this.m_objCaller = objCaller;
 
-        this.m_objExecThread =
-			                 (new PollingTimer());
+        this.m_objExecThread = new PollingTimer();
 		this.m_objExecThread.YieldToOthers =
 			 CheckForPieces();
     } // constructor

@@ -94,7 +94,7 @@ namespace Ui
 		private QuickPaster.eFocusedCtrl m_enFocusedCtrl = QuickPaster.eFocusedCtrl.eNone;
 		private Core.TemplateStore objTmplStore = null;
 		private CtgSettings objCurrCatProps = null;
-		private int m_intActTab = 1;
+		private int m_intActTab = c_intTabList;
 		private int m_intSelCtg = 0;
 		private int m_intSelTmpl = 0;
 		private bool m_blnFirstActivation = true;

@@ -110,7 +110,7 @@ public partial class TemplateSelectDialog : System.Windows.Forms.Form {
     /// Fills the combo box with the store's categories and selects the last one chosen.
     /// </summary>
     private void fillCtgCombobox() {
-        Core.TemplateStore objStore = (Core.TemplateStore)CacheBase.getInstance();
+        CacheBase objStore = CacheBase.getInstance();
         for (int i = 0; i < objStore.Count; i++) {
             this.cmb_InsTmplDlg_Ctgs.Items.Add(((TemplateGroup)objStore[i]).Name);
         }

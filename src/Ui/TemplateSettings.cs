@@ -8,7 +8,7 @@ namespace Ui {
 	/// </summary>
 	public class TemplateSettings
 	{
-		public int FormatVersion = 3;
+		public int FormatVersion = Core.TemplateStore.FormatVersion;
 		public System.Collections.Hashtable Properties = null;
 
 		public TemplateSettings(int intFormatVersion, System.Collections.Hashtable objProperties)
