@@ -181,7 +181,7 @@ namespace Ui
                 showErrAfterLoading(ex.Message);
             } // try
 
-            this.New();
+            this.fillCategories();
 			
 		} // constructor
 
@@ -413,7 +413,7 @@ namespace Ui
 		/// <summary>
 		/// Fills the combo box and the tree with the categories and selects the start category.
 		/// </summary>
-		private void New() {
+		private void fillCategories() {
 			this.cmb_MainForm_Ctgs.Items.Clear();
 			Core.Codes.clearTree(this.twg_MainForm_Ctgs);
 			if (this.objTmplStore == null) {
